@@ -773,7 +773,7 @@ public class KlonAnaKodlari : MonoBehaviour
 
                 }
                 ArabaCanvas.SetActive(false);
-                OyunCanvas.SetActive(true);
+                OyunCanvas.SetActive(false);
             }
             else
             {
