@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's player loop: the host (sahne/) builds a scene and runs its
 // frames here. Each frame at 60 a second: Awake, then Start, for behaviours on active objects that
 // have not had them; fixed steps of 0.02 s (FixedUpdate, then physics); Update; due invokes and
-// coroutines; then destroyed objects leave the scene.
+// coroutines; then destroyed objects leave the scene. An object given to Destroy takes no more
+// part in physics, though its step's code still runs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -187,7 +188,7 @@ namespace UnityEngine
         // trigger, send OnTriggerEnter once to the behaviours on each object.
         static void Physics()
         {
-            List<GameObject> live = scene.Where(g => g.activeInHierarchy).ToList();
+            List<GameObject> live = scene.Where(g => g.activeInHierarchy && !Leaving(g)).ToList();
             foreach (GameObject g in live)
             {
                 Rigidbody body = g.GetComponent<Rigidbody>();
@@ -209,6 +210,8 @@ namespace UnityEngine
             }
             touching = now;
         }
+
+        static bool Leaving(GameObject g) => destroyed.Contains(g) || (g.transform.parent != null && Leaving(g.transform.parent.gameObject));
 
         static bool Overlap(BoxCollider a, BoxCollider b)
         {

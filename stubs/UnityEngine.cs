@@ -72,7 +72,8 @@ namespace UnityEngine
         internal Component Clone() => (Component)MemberwiseClone();
     }
 
-    /// <summary>A child keeps its offset from its parent; rotation does not carry to children.</summary>
+    /// <summary>A child's position is an offset from its parent, kept when it is parented; rotation
+    /// does not carry to children.</summary>
     public class Transform : Component
     {
         Transform parentTransform;
@@ -84,11 +85,9 @@ namespace UnityEngine
             get => parentTransform;
             set
             {
-                Vector3 world = position;
                 parentTransform?.children.Remove(this);
                 parentTransform = value;
                 value?.children.Add(this);
-                position = world;
             }
         }
 
