@@ -13,12 +13,12 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        public const float FixedStep = 0.02f;
+        const float FixedStep = 0.02f;
         const double Epsilon = 1e-6;
         const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
         public static readonly List<GameObject> scene = new List<GameObject>();
-        public static int frame;
+        static int frame;
         public static double time;
         internal static readonly List<Invoke> invokes = new List<Invoke>();
         internal static readonly List<GameObject> destroyed = new List<GameObject>();

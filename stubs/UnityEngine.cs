@@ -105,7 +105,6 @@ namespace UnityEngine
 
         public Quaternion rotation
         {
-            get => Quaternion.Euler(angles.x, angles.y, angles.z);
             set => eulerAngles = value.eulerAngles;
         }
 
