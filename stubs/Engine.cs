@@ -168,9 +168,14 @@ namespace UnityEngine
 
         static void Leave(GameObject root)
         {
-            root.inScene = false;
-            foreach (Transform child in root.transform.children) Leave(child.gameObject);
+            MarkLeft(root);
             scene.RemoveAll(g => !g.inScene);
+        }
+
+        static void MarkLeft(GameObject g)
+        {
+            g.inScene = false;
+            foreach (Transform child in g.transform.children) MarkLeft(child.gameObject);
         }
 
         static bool Live(MonoBehaviour b) => b.gameObject.inScene && b.gameObject.activeInHierarchy;
