@@ -35,13 +35,11 @@ public class loadingtext : MonoBehaviour {
         {
             if (PlayerYapayZeka.Reklamizlendi == false)
             {
-                int a = 0;
                 // Image clamps fillAmount to 0..1, so the countdown lands exactly on 0 and this
                 // check ends it.
                 if (imageComp.fillAmount != 0f)
                 {
                     imageComp.fillAmount -= Time.deltaTime * speed;
-                    a = (int)(imageComp.fillAmount * 100);
                     secondbutton.SetActive(true);
                 }
                 else
