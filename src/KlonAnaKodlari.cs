@@ -567,68 +567,68 @@ public class KlonAnaKodlari : MonoBehaviour
         // Speed starts at 99 plus the saved level, so level 1 starts at 100. hizlan adds 1 every
         // 0.4 s, which is 2.5 per second, so after 10 s of play level 1 is at 125.
         hiz = 99 + PlayerPrefs.GetInt("Level");
-        // The int overload of Random.Range excludes its upper bound, so a1..a6 fall in 0-7.
+        // The int overload of Random.Range excludes its upper bound, so model1..model6 fall in 0-7.
         // KRally, KFormula and KMonster each need at least 8 entries or the indexing throws.
-        int a1 = UnityEngine.Random.Range(0, 8);
+        int model1 = UnityEngine.Random.Range(0, 8);
 
-        int a2 = UnityEngine.Random.Range(0, 8);
+        int model2 = UnityEngine.Random.Range(0, 8);
 
-        int a3 = UnityEngine.Random.Range(0, 8);
+        int model3 = UnityEngine.Random.Range(0, 8);
 
-        int a4 = UnityEngine.Random.Range(0, 8);
+        int model4 = UnityEngine.Random.Range(0, 8);
 
-        int a5 = UnityEngine.Random.Range(0, 8);
+        int model5 = UnityEngine.Random.Range(0, 8);
 
-        int a6 = UnityEngine.Random.Range(0, 8);
+        int model6 = UnityEngine.Random.Range(0, 8);
 
         // The selected car's index picks the rival set. 0-7 picks Rally, 8-15 picks Formula, and
         // 16 or more picks Monster. The garage buttons a1-a24 write indices 0-23, matching these
         // bands.
         if (PlayerPrefs.GetInt("SeciliAraba") < 8)
         {
-            GameObject bir1 = Instantiate(KRally[a1], aracbir, Quaternion.Euler(0, 0, 0));
-            GameObject bir2 = Instantiate(KRally[a2], araciki, Quaternion.Euler(0, 0, 0));
-            GameObject bir3 = Instantiate(KRally[a3], aracuc, Quaternion.Euler(0, 0, 0));
-            GameObject bir4 = Instantiate(KRally[a4], aracdort, Quaternion.Euler(0, 0, 0));
-            GameObject bir5 = Instantiate(KRally[a5], aracbes, Quaternion.Euler(0, 0, 0));
-            GameObject bir6 = Instantiate(KRally[a6], aracalti, Quaternion.Euler(0, 0, 0));
+            GameObject rakip1 = Instantiate(KRally[model1], aracbir, Quaternion.Euler(0, 0, 0));
+            GameObject rakip2 = Instantiate(KRally[model2], araciki, Quaternion.Euler(0, 0, 0));
+            GameObject rakip3 = Instantiate(KRally[model3], aracuc, Quaternion.Euler(0, 0, 0));
+            GameObject rakip4 = Instantiate(KRally[model4], aracdort, Quaternion.Euler(0, 0, 0));
+            GameObject rakip5 = Instantiate(KRally[model5], aracbes, Quaternion.Euler(0, 0, 0));
+            GameObject rakip6 = Instantiate(KRally[model6], aracalti, Quaternion.Euler(0, 0, 0));
             // Each rival gets a fixed name by its start slot, whichever prefab was drawn.
-            bir1.name = "bir";
-            bir2.name = "iki";
-            bir3.name = "uc";
-            bir4.name = "dort";
-            bir5.name = "bes";
-            bir6.name = "alti";
+            rakip1.name = "bir";
+            rakip2.name = "iki";
+            rakip3.name = "uc";
+            rakip4.name = "dort";
+            rakip5.name = "bes";
+            rakip6.name = "alti";
         }
         else if (PlayerPrefs.GetInt("SeciliAraba") > 7 && PlayerPrefs.GetInt("SeciliAraba") < 16)
         {
-            GameObject bir1 = Instantiate(KFormula[a1], aracbir, Quaternion.Euler(0, 0, 0));
-            GameObject bir2 = Instantiate(KFormula[a2], araciki, Quaternion.Euler(0, 0, 0));
-            GameObject bir3 = Instantiate(KFormula[a3], aracuc, Quaternion.Euler(0, 0, 0));
-            GameObject bir4 = Instantiate(KFormula[a4], aracdort, Quaternion.Euler(0, 0, 0));
-            GameObject bir5 = Instantiate(KFormula[a5], aracbes, Quaternion.Euler(0, 0, 0));
-            GameObject bir6 = Instantiate(KFormula[a6], aracalti, Quaternion.Euler(0, 0, 0));
-            bir1.name = "bir";
-            bir2.name = "iki";
-            bir3.name = "uc";
-            bir4.name = "dort";
-            bir5.name = "bes";
-            bir6.name = "alti";
+            GameObject rakip1 = Instantiate(KFormula[model1], aracbir, Quaternion.Euler(0, 0, 0));
+            GameObject rakip2 = Instantiate(KFormula[model2], araciki, Quaternion.Euler(0, 0, 0));
+            GameObject rakip3 = Instantiate(KFormula[model3], aracuc, Quaternion.Euler(0, 0, 0));
+            GameObject rakip4 = Instantiate(KFormula[model4], aracdort, Quaternion.Euler(0, 0, 0));
+            GameObject rakip5 = Instantiate(KFormula[model5], aracbes, Quaternion.Euler(0, 0, 0));
+            GameObject rakip6 = Instantiate(KFormula[model6], aracalti, Quaternion.Euler(0, 0, 0));
+            rakip1.name = "bir";
+            rakip2.name = "iki";
+            rakip3.name = "uc";
+            rakip4.name = "dort";
+            rakip5.name = "bes";
+            rakip6.name = "alti";
         }
         else
         {
-            GameObject bir1 = Instantiate(KMonster[a1], aracbir, Quaternion.Euler(0, 0, 0));
-            GameObject bir2 = Instantiate(KMonster[a2], araciki, Quaternion.Euler(0, 0, 0));
-            GameObject bir3 = Instantiate(KMonster[a3], aracuc, Quaternion.Euler(0, 0, 0));
-            GameObject bir4 = Instantiate(KMonster[a4], aracdort, Quaternion.Euler(0, 0, 0));
-            GameObject bir5 = Instantiate(KMonster[a5], aracbes, Quaternion.Euler(0, 0, 0));
-            GameObject bir6 = Instantiate(KMonster[a6], aracalti, Quaternion.Euler(0, 0, 0));
-            bir1.name = "bir";
-            bir2.name = "iki";
-            bir3.name = "uc";
-            bir4.name = "dort";
-            bir5.name = "bes";
-            bir6.name = "alti";
+            GameObject rakip1 = Instantiate(KMonster[model1], aracbir, Quaternion.Euler(0, 0, 0));
+            GameObject rakip2 = Instantiate(KMonster[model2], araciki, Quaternion.Euler(0, 0, 0));
+            GameObject rakip3 = Instantiate(KMonster[model3], aracuc, Quaternion.Euler(0, 0, 0));
+            GameObject rakip4 = Instantiate(KMonster[model4], aracdort, Quaternion.Euler(0, 0, 0));
+            GameObject rakip5 = Instantiate(KMonster[model5], aracbes, Quaternion.Euler(0, 0, 0));
+            GameObject rakip6 = Instantiate(KMonster[model6], aracalti, Quaternion.Euler(0, 0, 0));
+            rakip1.name = "bir";
+            rakip2.name = "iki";
+            rakip3.name = "uc";
+            rakip4.name = "dort";
+            rakip5.name = "bes";
+            rakip6.name = "alti";
         }
 
 
