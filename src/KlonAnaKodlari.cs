@@ -85,8 +85,7 @@ public class KlonAnaKodlari : MonoBehaviour
 
         // The int Range gives 0 or 1, so only the first two skyboxes are ever chosen. skys needs
         // at least two entries.
-        int yolcuk = UnityEngine.Random.Range(0, 2);
-        RenderSettings.skybox = skys[yolcuk];
+        RenderSettings.skybox = skys[UnityEngine.Random.Range(0, 2)];
     }
     public void ArabaMenuButton()
     {
